@@ -47,7 +47,6 @@ namespace UnityEngine {
 			Engine.objects.Add (this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public void SetActive (bool value) {
@@ -139,7 +138,7 @@ namespace UnityEngine {
 			set { localPosition = parentTransform == null ? value : parentTransform.InverseTransformPoint (value); }
 		}
 
-		public Vector3 lossyScale {
+		Vector3 lossyScale {
 			get {
 				if (parentTransform == null) return localScale;
 				var above = parentTransform.lossyScale;
@@ -153,12 +152,12 @@ namespace UnityEngine {
 			return children[index];
 		}
 
-		public Vector3 TransformPoint (Vector3 point) {
+		Vector3 TransformPoint (Vector3 point) {
 			var world = Turn (new Vector3 (point.x * localScale.x, point.y * localScale.y, point.z), localEulerAngles.z) + localPosition;
 			return parentTransform == null ? world : parentTransform.TransformPoint (world);
 		}
 
-		public Vector3 InverseTransformPoint (Vector3 point) {
+		Vector3 InverseTransformPoint (Vector3 point) {
 			var local = Turn ((parentTransform == null ? point : parentTransform.InverseTransformPoint (point)) - localPosition, -localEulerAngles.z);
 			return new Vector3 (Ratio (local.x, localScale.x), Ratio (local.y, localScale.y), local.z);
 		}
@@ -234,7 +233,6 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
 	}
 
 	public class WaitForSeconds {
@@ -338,7 +336,6 @@ namespace UnityEngine {
 			pressed = held = null;
 			releasing = false;
 			frame = 0;
-			Time.time = 0f;
 		}
 
 		// Every object not kept by DontDestroyOnLoad goes, and the scene's builder makes the new one.
@@ -370,7 +367,6 @@ namespace UnityEngine {
 		public static void Step (Action input = null) {
 			frame++;
 			Time.deltaTime = FrameTime;
-			Time.time = (float)(frame * (double)FrameTime);
 			foreach (var script in Scripts ().Where (s => !s.started && s.enabled)) {
 				script.started = true;
 				Call (script, "Start");
