@@ -78,7 +78,7 @@ namespace UnityEngine {
 
 		// Calls the method on each script of this object; where none has it, nothing happens.
 		public void SendMessage (string methodName) {
-			foreach (var script in components.OfType<MonoBehaviour> ().ToList ()) Engine.Call (script, methodName);
+			Engine.Send (this, methodName);
 		}
 	}
 
@@ -415,7 +415,7 @@ namespace UnityEngine {
 				message = "OnMouseDrag";
 			}
 			if (message != null && held.activeInHierarchy) {
-				foreach (var script in held.components.OfType<MonoBehaviour> ().ToList ()) Call (script, message);
+				Send (held, message);
 			}
 			if (releasing) {
 				held = null;
@@ -432,8 +432,8 @@ namespace UnityEngine {
 					if (a == b || !Overlap (a, b)) continue;
 					var pair = a.gameObject.id < b.gameObject.id ? (a.gameObject, b.gameObject) : (b.gameObject, a.gameObject);
 					if (!now.Add (pair) || touching.Contains (pair)) continue;
-					foreach (var script in a.gameObject.components.OfType<MonoBehaviour> ().ToList ()) Call (script, "OnTriggerEnter", b);
-					foreach (var script in b.gameObject.components.OfType<MonoBehaviour> ().ToList ()) Call (script, "OnTriggerEnter", a);
+					Send (a.gameObject, "OnTriggerEnter", b);
+					Send (b.gameObject, "OnTriggerEnter", a);
 				}
 			}
 			touching = now;
@@ -450,6 +450,10 @@ namespace UnityEngine {
 				methods[(type, name)] = method;
 			}
 			return method;
+		}
+
+		internal static void Send (GameObject target, string methodName, params object[] args) {
+			foreach (var script in target.components.OfType<MonoBehaviour> ().ToList ()) Call (script, methodName, args);
 		}
 
 		// Calls a script's method by name; one that returns IEnumerator runs as a coroutine.
