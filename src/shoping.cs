@@ -39,7 +39,7 @@ public class shoping : MonoBehaviour {
 		// Looked up by name rather than the tool1 field, so the scene object must be named
 		// "tool1"; scaling to 1 ends the 1.2 pulse.
 		iTween.ScaleTo(GameObject.Find("tool1"),iTween.Hash("scale",new Vector3(1,1,1),"Time",0.1f));
-		i=2;
+		i++;
 		
 		Debug.Log("i="+i);
 		
@@ -52,7 +52,7 @@ public class shoping : MonoBehaviour {
 		GameObject.Find("sound2").GetComponent<AudioSource>().Play();
 		iTween.ScaleTo(GameObject.Find("tool2"),iTween.Hash("scale",new Vector3(1,1,1),"Time",0.1f));
 		
-		i=3;
+		i++;
 		Debug.Log("i="+i);
 		GameObject.Find("hand").transform.localPosition=new Vector3(-17.86f,-0.89f);
 		
@@ -65,14 +65,13 @@ public class shoping : MonoBehaviour {
 		GameObject.Find("sound2").GetComponent<AudioSource>().Play();
 		iTween.ScaleTo(GameObject.Find("tool3"),iTween.Hash("scale",new Vector3(1,1,1),"Time",0.1f));
 		
-		i=1;
+		i++;
 		Debug.Log("i="+i);
 	}
 	
 	public void count()
 	{
-		// i holds whichever handler ran last, so only a store1 tap (i=3) unlocks; a store2 tap
-		// sets i to 1 and resets it.
+		// i counts the tools placed, so the button unlocks once all three are in.
 		if(i==3)
 		{
 			btn.GetComponent<UnityEngine.UI.Button>().interactable = true;

@@ -44,20 +44,22 @@ public class MenuAndShopTests {
 	}
 
 	[Fact]
-	public void ToolsDroppedInTheBasketMoveInAndUnlockTheButton () {
-		var lines = Play (1, "drag tool1 -2 -2.4", "wait 1.2", "show tool1", "show btn", "drag tool2 -2 -2.4", "wait 1.2", "show btn");
-		InOrder (lines, "[sound] sound2", "i=2", "[sound] sound2", "i=3", "[particles] Gud play");
+	public void ToolsDroppedInTheBasketMoveInAndUnlockTheButtonOnceAllThreeAreIn () {
+		var lines = Play (1, "drag tool1 -2 -2.4", "wait 1.2", "show tool1", "show btn", "drag tool2 -2 -2.4", "wait 1.2", "show btn", "drag tool3 -2 -2.4", "wait 1.2", "show btn");
+		InOrder (lines, "[sound] sound2", "i=1", "[sound] sound2", "i=2", "[sound] sound2", "i=3", "[particles] Gud play");
+		Assert.Single (lines, l => l == "[particles] Gud play");
 		Assert.Equal ("-1.92,-2.54", Shown (lines, "tool1", "pos"));
 		Assert.Equal ("off", Shown (lines, "tool1", "drag"));
 		Assert.Equal ("off", Shown (lines, "btn", "button", 0));
+		Assert.Equal ("off", Shown (lines, "btn", "button", 1));
 		Assert.Equal ("on", Shown (lines, "btn", "button"));
 	}
 
 	[Fact]
-	public void TheButtonStaysLockedWhenTheLastMoveEndsWithTheThirdTool () {
-		var lines = Play (1, "drag tool2 -2 -2.4", "drag tool3 -2 -2.4", "wait 1.5", "show btn");
-		Assert.Equal ("off", Shown (lines, "btn", "button"));
-		Assert.DoesNotContain ("[particles] Gud play", lines);
+	public void ThreeToolsDroppedInQuickSuccessionStillUnlockTheButton () {
+		var lines = Play (1, "drag tool1 -2 -2.4", "drag tool2 -2 -2.4", "drag tool3 -2 -2.4", "wait 1.5", "show btn");
+		Assert.Equal ("on", Shown (lines, "btn", "button"));
+		Assert.Contains ("[particles] Gud play", lines);
 	}
 
 	[Fact]
