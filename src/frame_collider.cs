@@ -319,7 +319,7 @@ public class frame_collider : MonoBehaviour
             else
             {
                 // With a16 set, the doti points close and the eleven dotj points open in the same
-                // step. The flag cleared here is a6, not a16.
+                // step, and a16 is cleared.
                 if (GameManager.Instance.a16 == true)
                 {
                     j = 1;
@@ -334,7 +334,7 @@ public class frame_collider : MonoBehaviour
                     while (j <= 11)
                     {
                         GameObject.Find("dotj" + j).GetComponent<BoxCollider>().enabled = true;
-                        GameManager.Instance.a6 = false;
+                        GameManager.Instance.a16 = false;
                         Debug.Log("abc1");
                         j++;
                     }

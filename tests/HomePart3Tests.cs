@@ -24,7 +24,7 @@ public class HomePart3Tests {
 	public void EachPieceDroppedOnItsTargetOpensTheNextStageUpToTheTopPieces () {
 		var lines = Play (4, Then (Part2, Trace ("dot", 1, 16).ToArray (), new[] { "drag frame1 f1", "show f1", "show frame1", "show dota1" },
 			Frame.Skip (Frame.ToList ().IndexOf ("drag frame1 f1") + 1).SkipLast (2).ToArray (),
-			new[] { "show rightframe6", "show front", "show lower", "show hand9", "show hand24", "drag front lower", "show up1", "show up6", "wait 1.1", "show hand24", "show hand25" }));
+			new[] { "show rightframe6", "show dotj1", "show front", "show lower", "show hand9", "show hand24", "drag front lower", "show up1", "show up6", "wait 1.1", "show hand24", "show hand25" }));
 		Assert.Equal ("off", Shown (lines, "f1", "sprite"));
 		Assert.Equal ("off", Shown (lines, "f1", "collider"));
 		Assert.Equal ("on", Shown (lines, "frame1", "sprite"));
@@ -32,6 +32,7 @@ public class HomePart3Tests {
 		Assert.Equal ("on", Shown (lines, "dota1", "collider"));
 		Assert.Equal (13, lines.Count (l => l == "[sound] pick") - 34);
 		Assert.Equal ("on", Shown (lines, "rightframe6", "sprite"));
+		Assert.Equal ("off", Shown (lines, "dotj1", "collider"));
 		Assert.Equal ("on", Shown (lines, "front", "sprite"));
 		Assert.Equal ("on", Shown (lines, "lower", "collider"));
 		Assert.Equal ("off", Shown (lines, "hand9", "active"));
