@@ -74,7 +74,7 @@ public class pencile_collider : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs as a coroutine so each hit can wait and then hide its hand hint. Each block needs this
+	/// Runs as a coroutine so the finishing hit waits, then hides its hand hint. Each block needs this
 	/// object tagged "point" and the stage's sketch flag false. The tags are spelled unevenly
 	/// ("dot3", "dot10" against "dots4"), so a tag must be matched exactly.
 	/// </summary>
@@ -99,11 +99,11 @@ public class pencile_collider : MonoBehaviour {
 				hand12.SetActive (true);
 				iTween.ScaleTo(hand12,iTween.Hash("x",1.2f, "y",1.2f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.loop));
 
+				// Only the finishing hit waits 6 seconds and then hides the hint, so the hint stays
+				// its full time however fast the dots are traced.
+				yield return new WaitForSeconds(6);
+				hand12.SetActive (false);
 			}
-			// Every dot hit, not only the finishing one, waits 6 seconds and then hides the hint.
-			// An earlier hit's timer can hide a hint shown by a later completion.
-			yield return new WaitForSeconds(6);
-			hand12.SetActive (false);
 		}
 		//collider with dots2
 		if(transform.tag=="point" && other.transform.tag=="dots2"&&GameManager.Instance.sketch2==false)
@@ -128,9 +128,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("frame"+b).GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("frame"+b).GetComponent<SpriteRenderer> ().enabled = true;
 				b+=1;
+				yield return new WaitForSeconds(6);
+				hand13.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand13.SetActive (false);
 
 		}
 
@@ -155,9 +155,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("frame"+b).GetComponent<SpriteRenderer> ().enabled = true;
 				b+=1;
 
+				yield return new WaitForSeconds(6);
+				hand14.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand14.SetActive (false);
 
 		}
 
@@ -179,9 +179,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("frame"+b).GetComponent<SpriteRenderer> ().enabled = true;
 				b+=1;
 
+				yield return new WaitForSeconds(6);
+				hand15.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand15.SetActive (false);
 
 		}
 
@@ -205,9 +205,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("frame"+b).GetComponent<SpriteRenderer> ().enabled = true;
 				b+=1;
 
+				yield return new WaitForSeconds(6);
+				hand16.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand16.SetActive (false);
 
 		}
 
@@ -230,9 +230,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("frame"+b).GetComponent<SpriteRenderer> ().enabled = true;
 				b+=1;
 
+				yield return new WaitForSeconds(6);
+				hand17.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand17.SetActive (false);
 
 		}
 
@@ -255,9 +255,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("rightframe"+c).GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("rightframe"+c).GetComponent<SpriteRenderer> ().enabled = true;
 				c+=1;
+				yield return new WaitForSeconds(6);
+				hand18.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand18.SetActive (false);
 
 		}
 
@@ -279,9 +279,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("rightframe"+c).GetComponent<SpriteRenderer> ().enabled = true;
 				c+=1;
 
+				yield return new WaitForSeconds(6);
+				hand19.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand19.SetActive (false);
 
 		}
 
@@ -303,9 +303,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("rightframe"+c).GetComponent<SpriteRenderer> ().enabled = true;
 				c+=1;
 
+				yield return new WaitForSeconds(6);
+				hand20.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand20.SetActive (false);
 
 		}
 
@@ -326,9 +326,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("rightframe"+c).GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("rightframe"+c).GetComponent<SpriteRenderer> ().enabled = true;
 				c+=1;
+				yield return new WaitForSeconds(6);
+				hand21.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand21.SetActive (false);
 
 		}
 
@@ -349,9 +349,9 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("rightframe"+c).GetComponent<SpriteRenderer> ().enabled = true;
 				c+=1;
 
+				yield return new WaitForSeconds(6);
+				hand22.SetActive (false);
 			}
-			yield return new WaitForSeconds(6);
-			hand22.SetActive (false);
 
 		}
 
@@ -373,10 +373,10 @@ public class pencile_collider : MonoBehaviour {
 				GameObject.Find ("rightframe"+c).GetComponent<BoxCollider> ().enabled = true;
 				GameObject.Find ("rightframe"+c).GetComponent<SpriteRenderer> ().enabled = true;
 				Debug.Log ("a19"+GameManager.Instance.a19);
+				// The final hint stays 8 seconds, not 6.
+				yield return new WaitForSeconds(8);
+				hand23.SetActive (false);
 			}
-			// The final hint stays 8 seconds, not 6.
-			yield return new WaitForSeconds(8);
-			hand23.SetActive (false);
 		}
 	}
 	/// <summary>
