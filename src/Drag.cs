@@ -52,7 +52,7 @@ public class Drag : MonoBehaviour
             }
             else if (!GameManager.Instance.r3)
             {
-                GameObject.Find("hand27").transform.localPosition = new Vector3(-0.21f, 0.82f);
+                GameObject.Find("hand27").transform.localPosition = new Vector3(0.16f, 0.89f);
             }
             else if (!GameManager.Instance.r4)
             {
@@ -2183,6 +2183,12 @@ public class Drag : MonoBehaviour
             GameObject.Find("lower").GetComponent<BoxCollider>().enabled = false;
         }
 
+    }
+
+    // A drop that destroys this component mid-drag gets no OnMouseUp, so the cursor comes back here.
+    void OnDestroy()
+    {
+        Cursor.visible = true;
     }
 
 }

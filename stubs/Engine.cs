@@ -383,7 +383,7 @@ namespace UnityEngine {
 			}
 			foreach (var obj in doomed.ToList ()) {
 				if (obj is GameObject gone) Remove (gone);
-				else if (obj is Component part && part.gameObject.components.Remove (part) && part is MonoBehaviour script) script.destroyed = true;
+				else if (obj is Component part && part.gameObject.components.Remove (part) && part is MonoBehaviour script) Destroyed (script);
 			}
 			doomed.Clear ();
 			if (levelToLoad != null) {
@@ -399,8 +399,14 @@ namespace UnityEngine {
 
 		static void Remove (GameObject target) {
 			objects.Remove (target);
-			foreach (var script in target.components.OfType<MonoBehaviour> ()) script.destroyed = true;
+			foreach (var script in target.components.OfType<MonoBehaviour> ()) Destroyed (script);
 			foreach (var child in target.transform.children.ToList ()) Remove (child.gameObject);
+		}
+
+		// As in the engine, a script that goes gets OnDestroy.
+		static void Destroyed (MonoBehaviour script) {
+			script.destroyed = true;
+			Call (script, "OnDestroy");
 		}
 
 		static void Mouse () {
