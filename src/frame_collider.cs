@@ -19,7 +19,7 @@ public class frame_collider : MonoBehaviour
     int j = 1;
     int b = 2;
 
-    void Sart()
+    void Start()
     {
 
     }
