@@ -2,7 +2,7 @@ using Xunit;
 using static Host;
 using static HomeSteps;
 
-public class HomePart1Tests {
+public class HomeBambooAndLogsTests {
 	[Fact]
 	public void StartStopsTheEffectsHidesTheButtonsTurnsTheWindmillAndArmsTheCutter () {
 		var lines = Play (4, "show btn1", "show btn2", "show homebtn", "wait 1.5", "show windmil", "show cutter1");
@@ -73,7 +73,7 @@ public class HomePart1Tests {
 
 	[Fact]
 	public void TheSecondDriveBringsThePoles () {
-		var lines = Play (4, Then (Part1, new[] { "show bg1", "show btn2", "show bamboo1", "show bamboo16" }));
+		var lines = Play (4, Then (ThroughSecondDrive, new[] { "show bg1", "show btn2", "show bamboo1", "show bamboo16" }));
 		Assert.Contains ("abc", lines);
 		Assert.InRange (X (Shown (lines, "bg1", "pos")), -27f, -26f);
 		Assert.Equal ("off", Shown (lines, "btn2", "active"));

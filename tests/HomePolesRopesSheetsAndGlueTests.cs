@@ -4,10 +4,10 @@ using Xunit;
 using static Host;
 using static HomeSteps;
 
-public class HomePart2Tests {
+public class HomePolesRopesSheetsAndGlueTests {
 	[Fact]
 	public void PolesGoUpInTurnAndTheLastBringsTheRope () {
-		var lines = Play (4, Then (Part1, new[] { "drag bamboo2 3.9 -1", "drag bamboo1 4.6 -1", "show a2child", "show bamboo1", "show bamboo2" },
+		var lines = Play (4, Then (ThroughSecondDrive, new[] { "drag bamboo2 3.9 -1", "drag bamboo1 4.6 -1", "show a2child", "show bamboo1", "show bamboo2" },
 			Poles.Skip (1).ToArray (), new[] { "show bamboo16", "show rope", "show hand27" }));
 		Assert.Equal ("[input] bamboo2 ignored", lines[Array.IndexOf (lines, "abc") + 1]);
 		Assert.Equal ("on", Shown (lines, "a2child", "active"));
@@ -22,7 +22,7 @@ public class HomePart2Tests {
 
 	[Fact]
 	public void TheRopeFillsItsElevenSlotsInTurn () {
-		var lines = Play (4, Then (Part1, Poles, new[] { "drag rope 0.19 0.15", "show rope2", "drag rope -0.44 0.42", "wait 1.1", "show rope1", "show rope", "show hand27" },
+		var lines = Play (4, Then (ThroughSecondDrive, Poles, new[] { "drag rope 0.19 0.15", "show rope2", "drag rope -0.44 0.42", "wait 1.1", "show rope1", "show rope", "show hand27" },
 			Ropes.Skip (1).ToArray (), new[] { "show rope11", "show frame", "show sheet7", "show brush", "show hand9", "show hand10" }));
 		Assert.Equal ("0.00,0.00", Shown (lines, "rope2", "scale"));
 		Assert.Equal ("0.50,0.50", Shown (lines, "rope1", "scale"));
@@ -35,7 +35,7 @@ public class HomePart2Tests {
 
 	[Fact]
 	public void SheetsGoIntoPlaceInTurn () {
-		var lines = Play (4, Then (Part1, Poles, Ropes, new[] { "drag sheet1 -2.89 1.08", "show sheet1" }, Sheets, new[] { "show sheet", "show sheet7", "show hand8" }));
+		var lines = Play (4, Then (ThroughSecondDrive, Poles, Ropes, new[] { "drag sheet1 -2.89 1.08", "show sheet1" }, Sheets, new[] { "show sheet", "show sheet7", "show hand8" }));
 		Assert.Equal ("0.00,0.00", Shown (lines, "sheet1", "pos", 0));
 		Assert.Equal ("15.96,2.12", Shown (lines, "sheet", "local"));
 		Assert.Equal ("15.94,0.19", Shown (lines, "sheet7", "local"));
@@ -45,7 +45,7 @@ public class HomePart2Tests {
 
 	[Fact]
 	public void TheBrushSpreadsTheGlueAlongThePathsThenThePencilComes () {
-		var lines = Play (4, Then (Part1, Poles, Ropes, Sheets, new[] { "drag brush -2.89 1.08", "wait 1.4", "show brush", "wait 1.2", "show brush", "wait 1.9", "show brush",
+		var lines = Play (4, Then (ThroughSecondDrive, Poles, Ropes, Sheets, new[] { "drag brush -2.89 1.08", "wait 1.4", "show brush", "wait 1.2", "show brush", "wait 1.9", "show brush",
 			"wait 1.6", "show glue_line1", "wait 2", "show pencile", "show glue", "wait 8", "show glue_line1", "show hand9" }));
 		Assert.Equal ("0.50,0.50", Shown (lines, "brush", "pos", 0));
 		Assert.Equal ("0.00", Shown (lines, "brush", "pos", 1).Split (',')[1]);

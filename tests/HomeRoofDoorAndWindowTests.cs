@@ -3,10 +3,10 @@ using Xunit;
 using static Host;
 using static HomeSteps;
 
-public class HomePart4Tests {
+public class HomeRoofDoorAndWindowTests {
 	[Fact]
 	public void TopPiecesGoInTurnAndTheLastBringsTheTray () {
-		var lines = Play (4, Then (Part3, new[] { "drag up2 2 0.6", "drag up1 2 0.6", "wait 1", "show up1" }, Tops.Skip (1).ToArray (),
+		var lines = Play (4, Then (ThroughFrame, new[] { "drag up2 2 0.6", "drag up1 2 0.6", "wait 1", "show up1" }, Tops.Skip (1).ToArray (),
 			new[] { "show sheet", "show frame", "show pencile", "show hand25", "show nail", "wait 2.3", "show hammer", "wait 0.4", "show hammer", "show tray" }));
 		Assert.Equal ("[input] up2 ignored", lines.First (l => l.StartsWith ("[input]")));
 		Assert.Equal ("20.55,-0.02", Shown (lines, "up1", "local"));
@@ -20,7 +20,7 @@ public class HomePart4Tests {
 
 	[Fact]
 	public void TheNailsScaleInAndTheHammerStrikesThemThenTheRoofComes () {
-		var lines = Play (4, Then (Part3, Tops, new[] { "wait 2.6", "click nail", "wait 1.5", "show naila", "show nailg", "wait 1", "show nail", "wait 50", "show top1", "wait 5", "show top1", "show topbar", "show hand29", "show tray", "show hammer" }));
+		var lines = Play (4, Then (ThroughFrame, Tops, new[] { "wait 2.6", "click nail", "wait 1.5", "show naila", "show nailg", "wait 1", "show nail", "wait 50", "show top1", "wait 5", "show top1", "show topbar", "show hand29", "show tray", "show hammer" }));
 		Assert.Equal ("1.00,1.00", Shown (lines, "naila", "scale"));
 		Assert.Equal ("1.00,1.00", Shown (lines, "nailg", "scale"));
 		Assert.Equal ("off", Shown (lines, "nail", "active"));
@@ -33,7 +33,7 @@ public class HomePart4Tests {
 
 	[Fact]
 	public void TheRoofPiecesGoIntoPlaceAndTheDoorComes () {
-		var lines = Play (4, Then (Part3, Tops, Nails, new[] { "drag top1 0 1.2", "show top1", "show hand30", "drag top2 4 1.2", "show hand33", "drag topbar 2 0.3", "wait 1.1", "show top1", "show top2", "show topbar", "show door" }));
+		var lines = Play (4, Then (ThroughFrame, Tops, Nails, new[] { "drag top1 0 1.2", "show top1", "show hand30", "drag top2 4 1.2", "show hand33", "drag topbar 2 0.3", "wait 1.1", "show top1", "show top2", "show topbar", "show door" }));
 		Assert.Equal ("off", Shown (lines, "top1", "drag", 0));
 		Assert.Equal ("on", Shown (lines, "hand30", "active"));
 		Assert.Equal ("on", Shown (lines, "hand33", "active"));
@@ -46,7 +46,7 @@ public class HomePart4Tests {
 
 	[Fact]
 	public void TheDoorAndThenTheWindowGoInAndTheHomeButtonShows () {
-		var lines = Play (4, Then (Part3, Tops, Nails, Roof, DoorAndWindow, new[] { "wait 1.1", "show door", "show window", "show homebtn" }));
+		var lines = Play (4, Then (ThroughFrame, Tops, Nails, Roof, DoorAndWindow, new[] { "wait 1.1", "show door", "show window", "show homebtn" }));
 		InOrder (lines, "[sound] ropesound", "door", "[sound] ropesound", "window", "[sound] lastsound", "[particles] Gud4 play", "[particles] Gud5 play");
 		Assert.Equal ("-6.35,-1.28", Shown (lines, "door", "local"));
 		Assert.Equal ("off", Shown (lines, "door", "drag"));
@@ -57,7 +57,7 @@ public class HomePart4Tests {
 
 	[Fact]
 	public void HomeGoesBackToTheMenu () {
-		var lines = Play (4, Then (Part3, Tops, Nails, Roof, DoorAndWindow, new[] { "click homebtn", "wait 0.1", "show play" }));
+		var lines = Play (4, Then (ThroughFrame, Tops, Nails, Roof, DoorAndWindow, new[] { "click homebtn", "wait 0.1", "show play" }));
 		InOrder (lines, "[sound] buttonsound", "[ad] ShowUnityAd", "[scene] 0", "[sound] sound");
 		Assert.Equal ("on", Shown (lines, "play", "button"));
 	}

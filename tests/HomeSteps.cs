@@ -24,9 +24,9 @@ static class HomeSteps {
 	public static readonly string[] Roof = { "drag top1 0 1.2", "drag top2 4 1.2", "drag topbar 2 0.3", "wait 1.1" };
 	public static readonly string[] DoorAndWindow = { "drag door 2 -1.3", "wait 1.1", "drag window 2 -1.3" };
 
-	public static readonly string[] Part1 = Host.Then (CutBamboo, LoadTrolley, FirstDrive, LogMachine, SecondDrive);
-	public static readonly string[] Part2 = Host.Then (Part1, Poles, Ropes, Sheets, Glue);
-	public static readonly string[] Part3 = Host.Then (Part2, Frame);
+	public static readonly string[] ThroughSecondDrive = Host.Then (CutBamboo, LoadTrolley, FirstDrive, LogMachine, SecondDrive);
+	public static readonly string[] ThroughGlue = Host.Then (ThroughSecondDrive, Poles, Ropes, Sheets, Glue);
+	public static readonly string[] ThroughFrame = Host.Then (ThroughGlue, Frame);
 
 	// Presses the pencil, moves it over dots PREFIX FIRST..LAST and lets go.
 	public static IEnumerable<string> Trace (string prefix, int first, int last) {

@@ -3,10 +3,10 @@ using Xunit;
 using static Host;
 using static HomeSteps;
 
-public class HomePart3Tests {
+public class HomeTracingAndFrameTests {
 	[Fact]
 	public void TracingCountsTheOpenStagesDotsAndRevealsTheNextPiece () {
-		var lines = Play (4, Then (Part2, Trace ("dotb", 1, 1).ToArray (), new[] { "show dotb1" }, Trace ("dot", 1, 15).ToArray (), new[] { "wait 0.2", "show frame1", "show dot1" },
+		var lines = Play (4, Then (ThroughGlue, Trace ("dotb", 1, 1).ToArray (), new[] { "show dotb1" }, Trace ("dot", 1, 15).ToArray (), new[] { "wait 0.2", "show frame1", "show dot1" },
 			Trace ("dot", 16, 16).ToArray (), new[] { "wait 0.2", "show frame1", "show hand12", "wait 6", "show hand12", "show pencile" }));
 		Assert.Equal ("off", Shown (lines, "dotb1", "sprite"));
 		Assert.Equal ("on", Shown (lines, "dotb1", "collider"));
@@ -22,7 +22,7 @@ public class HomePart3Tests {
 
 	[Fact]
 	public void EachPieceDroppedOnItsTargetOpensTheNextStageUpToTheTopPieces () {
-		var lines = Play (4, Then (Part2, Trace ("dot", 1, 16).ToArray (), new[] { "drag frame1 f1", "show f1", "show frame1", "show dota1" },
+		var lines = Play (4, Then (ThroughGlue, Trace ("dot", 1, 16).ToArray (), new[] { "drag frame1 f1", "show f1", "show frame1", "show dota1" },
 			Frame.Skip (Frame.ToList ().IndexOf ("drag frame1 f1") + 1).SkipLast (2).ToArray (),
 			new[] { "show rightframe6", "show dotj1", "show front", "show lower", "show hand9", "show hand24", "drag front lower", "show up1", "show up6", "wait 1.1", "show hand24", "show hand25" }));
 		Assert.Equal ("off", Shown (lines, "f1", "sprite"));
